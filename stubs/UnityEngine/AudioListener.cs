@@ -1,0 +1,6 @@
+// Stands in for the Unity engine.
+namespace UnityEngine;
+
+public class AudioListener : Behaviour
+{
+}

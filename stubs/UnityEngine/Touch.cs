@@ -1,0 +1,9 @@
+// Stands in for the Unity engine: one finger on the screen.
+namespace UnityEngine;
+
+public struct Touch
+{
+	public Vector2 position;
+
+	public TouchPhase phase;
+}
