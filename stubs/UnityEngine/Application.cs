@@ -13,9 +13,7 @@ public static class Application
 
 	public static string loadedLevelName { get; internal set; }
 
-	/// <summary>
-	/// The scene is swapped at the end of the frame.
-	/// </summary>
+	// The scene is swapped at the end of the frame.
 	public static void LoadLevel(int index)
 	{
 		pending = index;

@@ -31,9 +31,7 @@ public class Coroutine
 
 	internal bool Due => Time.time >= resumeAt;
 
-	/// <summary>
-	/// Runs the body to its next yield; false once it has ended.
-	/// </summary>
+	// Runs the body to its next yield; false once it has ended.
 	internal bool Step()
 	{
 		if (!routine.MoveNext())

@@ -10,9 +10,7 @@ public class GameObject : Object
 
 	internal List<Component> components = new List<Component>();
 
-	/// <summary>
-	/// Counts deactivations and the destroy; a coroutine runs only while it keeps the value it started with.
-	/// </summary>
+	// Counts deactivations and the destroy: a coroutine runs while it keeps the value it started with.
 	internal int life;
 
 	internal float destroyAt = float.MaxValue;
@@ -61,14 +59,16 @@ public class GameObject : Object
 		return components.Find(c => c.GetType().Name == type);
 	}
 
+	internal void SendMessage(string methodName, object value)
+	{
+		components.OfType<MonoBehaviour>().ToList().ForEach(script => script.Send(methodName, value));
+	}
+
 	internal void Wake()
 	{
 		if (activeSelf)
 		{
-			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
-			{
-				script.Wake();
-			}
+			components.OfType<MonoBehaviour>().ToList().ForEach(script => script.Wake());
 		}
 	}
 }

@@ -11,9 +11,7 @@ public static class Host
 
 	private static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
-	/// <summary>
-	/// Set by Application.Quit.
-	/// </summary>
+	// Set by Application.Quit.
 	public static bool quit;
 
 	public static void AddScene(int index, string name, Action build)
@@ -26,9 +24,7 @@ public static class Host
 		return scenes.First(scene => scene.Value.name == name).Key;
 	}
 
-	/// <summary>
-	/// An object outside the scene, to be copied with Instantiate; it does not run itself.
-	/// </summary>
+	// An object outside the scene, to be copied with Instantiate; it does not run itself.
 	public static GameObject Prefab(string name)
 	{
 		GameObject prefab = new GameObject(name);
@@ -36,9 +32,7 @@ public static class Host
 		return prefab;
 	}
 
-	/// <summary>
-	/// Replaces the scene's objects with those the scene's builder makes, and wakes them.
-	/// </summary>
+	// Replaces the scene's objects with those the scene's builder makes, and wakes them.
 	public static void Load(int index)
 	{
 		GameObject.all.ForEach(g => g.life++);
@@ -51,16 +45,15 @@ public static class Host
 		GameObject.all.ToList().ForEach(g => g.Wake());
 	}
 
-	/// <summary>
-	/// Runs one frame of the given length: triggers, Awake and Start, Update, coroutines, destroys, then a scene load.
-	/// </summary>
+	// Runs one frame of the given length: triggers, Awake and Start, Update, coroutines, destroys,
+	// then a scene load.
 	public static void Frame(float seconds)
 	{
 		Time.deltaTime = seconds;
 		Time.time += seconds;
 		Triggers();
 		Coroutine[] waiting = Coroutine.running.ToArray();
-		List<MonoBehaviour> scripts = GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+		MonoBehaviour[] scripts = Object.FindObjectsOfType<MonoBehaviour>();
 		foreach (MonoBehaviour script in scripts.Where(s => s.gameObject.activeSelf && s.enabled))
 		{
 			script.Wake();
@@ -92,22 +85,20 @@ public static class Host
 		}
 	}
 
-	/// <summary>
-	/// Sends OnTriggerEnter to both objects of each pair of active colliders that have come to overlap.
-	/// </summary>
+	// Sends OnTriggerEnter to both objects of each pair of active colliders that have come to overlap.
 	private static void Triggers()
 	{
-		List<Collider> colliders = GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components.OfType<Collider>()).ToList();
+		Collider[] colliders = Object.FindObjectsOfType<Collider>();
 		HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
-		for (int i = 0; i < colliders.Count; i++)
+		for (int i = 0; i < colliders.Length; i++)
 		{
-			for (int j = i + 1; j < colliders.Count; j++)
+			for (int j = i + 1; j < colliders.Length; j++)
 			{
 				(Collider a, Collider b) = (colliders[i], colliders[j]);
 				if (Vector3.Distance(a.transform.position, b.transform.position) < a.radius + b.radius && now.Add((a, b)) && !touching.Contains((a, b)))
 				{
-					a.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(s => s.Send("OnTriggerEnter", b));
-					b.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(s => s.Send("OnTriggerEnter", a));
+					a.gameObject.SendMessage("OnTriggerEnter", b);
+					b.gameObject.SendMessage("OnTriggerEnter", a);
 				}
 			}
 		}

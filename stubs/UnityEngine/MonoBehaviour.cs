@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: the base of the game's scripts, whose messages are called by name.
+// Stands in for the Unity engine: the base of the game's scripts, whose messages it calls by name.
 using System.Collections;
 using System.Reflection;
 
@@ -20,9 +20,8 @@ public class MonoBehaviour : Behaviour
 		Send(methodName);
 	}
 
-	/// <summary>
-	/// Calls the script's method of that name, if it has one; a returned IEnumerator runs as a coroutine.
-	/// </summary>
+	// Calls the script's method of that name, if it has one; a returned IEnumerator runs as a
+	// coroutine.
 	internal void Send(string methodName, params object[] args)
 	{
 		MethodInfo method = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

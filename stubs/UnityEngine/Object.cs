@@ -10,10 +10,8 @@ public class Object
 {
 	public string name;
 
-	/// <summary>
-	/// Copies the object that original belongs to, with all its components, to position and rotation.
-	/// References among the copied parts point at the copy; the copy is awake at once.
-	/// </summary>
+	// Copies the object that original belongs to, with its components, to position and rotation.
+	// References among the copied parts point at the copy; the copy is awake at once.
 	public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 	{
 		GameObject source = original as GameObject ?? (original as Component).gameObject;
@@ -48,9 +46,14 @@ public class Object
 		return (T)map[original];
 	}
 
-	/// <summary>
-	/// Destroys a game object at the end of the frame in which t seconds have passed; the earliest call wins.
-	/// </summary>
+	// The components of type T on the scene's active objects, and on its inactive ones too if asked.
+	public static T[] FindObjectsOfType<T>(bool includeInactive = false) where T : Object
+	{
+		return GameObject.all.Where(g => includeInactive || g.activeSelf).SelectMany(g => g.components.OfType<T>()).ToArray();
+	}
+
+	// Destroys a game object at the end of the frame in which t seconds have passed; the earliest
+	// call wins.
 	public static void Destroy(Object obj, float t = 0f)
 	{
 		if (obj is GameObject gameObject)

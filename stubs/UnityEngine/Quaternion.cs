@@ -23,9 +23,7 @@ public struct Quaternion
 
 	public static Quaternion identity => new Quaternion(0f, 0f, 0f, 1f);
 
-	/// <summary>
-	/// A turn of angle degrees about axis, which is a unit vector.
-	/// </summary>
+	// A turn of angle degrees about axis, which is a unit vector.
 	public static Quaternion AngleAxis(float angle, Vector3 axis)
 	{
 		float half = angle * MathF.PI / 360f;

@@ -14,9 +14,7 @@ public class Transform : Component
 		rotation = turn * rotation;
 	}
 
-	/// <summary>
-	/// Moves by translation given in the object's own space.
-	/// </summary>
+	// Moves by translation given in the object's own space.
 	public void Translate(Vector3 translation)
 	{
 		position = position + rotation * translation;
