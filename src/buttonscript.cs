@@ -11,8 +11,8 @@ public class buttonscript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Read every frame, so the text follows the stored "score" value.
-		t1.text = PlayerPrefs.GetInt("score").ToString();
+		// Read every frame, so the text follows the saved "scoreOfThePlayer" value.
+		t1.text = PlayerPrefs.GetInt("scoreOfThePlayer").ToString();
 
 	}
 
