@@ -1,84 +1,68 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class RoundTests
 {
-	/// <summary>
-	/// The car starts at (0, 0, 10) around a cube at the origin: a quarter turn brings it to the cash,
-	/// half a turn to the enemy car.
-	/// </summary>
+	// The example's levels: the first money car drops cash a quarter turn ahead of the player at
+	// 10 s, and the player turns the other way in the even levels; an enemy car meets it later.
 	[Theory]
-	[InlineData(typeof(Player), 1f)]
-	[InlineData(typeof(player2), -1f)]
-	public void CarCirclesPicksUpCashAndEndsOnMeetingAnEnemy(System.Type script, float side)
+	[InlineData(3)]
+	[InlineData(4)]
+	public void ARoundPicksUpCashThenEndsWhenAnEnemyCarMeetsThePlayer(int level)
 	{
-		Text score = null;
-		Stage.Load(() =>
-		{
-			GameObject car = Stage.Make("car", 0f, 10f, "playercar");
-			dynamic driver = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(car, null);
-			driver.targetCube = Stage.Make("cube", 0f, 0f).transform;
-			driver.score = score = car.AddComponent<Text>();
-			car.AddComponent<Carcollider>();
-			car.AddComponent<Collider>();
-			Stage.Make("cash", side * 10f, 0f).AddComponent<Cashcollider>().gameObject.AddComponent<Collider>();
-			Stage.Make("enemy", 0f, -10f, "enemycar").AddComponent<Collider>();
-		});
+		Stage.Open(level);
 		PlayerPrefs.SetInt("scoreOfThePlayer", 5);
-		Stage.Run(0.5f);
-		Assert.Equal(side, System.Math.Sign(GameObject.Find("car").transform.position.x));
+		Text score = Stage.Find<Text>();
+		Stage.Run(10.5f);
 		Assert.Equal("5", score.text);
+		Assert.True(Stage.Shown("cash(Clone)"));
 		Stage.Run(1f);
 		Assert.Equal("6", score.text);
 		Assert.Equal(6, PlayerPrefs.GetInt("scoreOfThePlayer"));
-		Assert.Null(GameObject.Find("cash"));
-		Stage.Run(1f);
+		Assert.False(Stage.Shown("cash(Clone)"));
+		Stage.Run(12f);
 		Assert.Equal("Gameover", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void EnemyCarsCircleUntilTheRoundIsLost()
 	{
-		Stage.Load(() =>
+		dynamic[] cars = null;
+		Stage.Open(3, () =>
 		{
-			Transform cube = Stage.Make("cube", 0f, 0f).transform;
-			Stage.Make("player", 0f, 20f).AddComponent<Carcollider>();
-			othercars down = Stage.Make("down", 0f, 10f).AddComponent<othercars>();
-			othercars2 up = Stage.Make("up", 0f, 10f).AddComponent<othercars2>();
-			enemycar2 other = Stage.Make("other", 0f, 10f).AddComponent<enemycar2>();
-			down.targetCube = up.targetCube = other.targetCube = cube;
-			down.speed = up.speed = other.speed = 90f;
+			Scenes.Make("player").AddComponent<Carcollider>();
+			cars = new dynamic[] { Scenes.Make("down", 0f, 10f).AddComponent<othercars>(), Scenes.Make("up", 0f, 10f).AddComponent<othercars2>(), Scenes.Make("other", 0f, 10f).AddComponent<enemycar2>() };
+			foreach (dynamic car in cars)
+			{
+				car.targetCube = Scenes.Make("cube").transform;
+				car.speed = 90f;
+			}
 		});
 		Stage.Run(0.5f);
-		Assert.True(GameObject.Find("down").transform.position.x < -1f);
-		Assert.True(GameObject.Find("up").transform.position.x > 1f);
-		Assert.True(GameObject.Find("other").transform.position.x > 1f);
-		Vector3 stopped = GameObject.Find("other").transform.position;
+		Assert.Equal(new[] { -1, 1, 1 }, cars.Select(car => Math.Sign((float)car.transform.position.x)));
+		Vector3[] stopped = cars.Select(car => (Vector3)car.transform.position).ToArray();
 		Carcollider.collided = 1;
 		Stage.Run(0.5f);
-		Assert.Equal(stopped, GameObject.Find("other").transform.position);
+		Assert.Equal(stopped, cars.Select(car => (Vector3)car.transform.position));
 	}
 
 	[Theory]
-	[InlineData(typeof(cardisplay), 10f)]
-	[InlineData(typeof(cardisplay2), 20f)]
-	public void EnemyCarsAppearOneAfterAnother(System.Type script, float first)
+	[InlineData(3, 10f, 20f, 40f)]
+	[InlineData(4, 20f, 40f, 60f)]
+	public void EnemyCarsAppearOneAfterAnother(int level, float one, float two, float three)
 	{
-		Stage.Load(() =>
-		{
-			dynamic display = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(Stage.Make("display", 0f, 0f), null);
-			(display.enemyCarOne = Stage.Make("one", 0f, 0f)).SetActive(false);
-			(display.enemyCarTwo = Stage.Make("two", 0f, 0f)).SetActive(false);
-			(display.enemyCarThree = Stage.Make("three", 0f, 0f)).SetActive(false);
-		});
+		Stage.Open(level);
+		GameObject.Find("player car").SetActive(false);
 		float elapsed = 0f;
-		foreach ((string car, float at) in new[] { ("one", first), ("two", first * 2f), ("three", first * (first == 10f ? 4f : 3f)) })
+		foreach ((string car, float at) in new[] { ("enemy car 1", one), ("enemy car 2", two), ("enemy car 3", three) })
 		{
 			Stage.Run(at - 0.5f - elapsed, 0.25f);
-			Assert.Null(GameObject.Find(car));
+			Assert.False(Stage.Shown(car));
 			Stage.Run(1f, 0.25f);
-			Assert.NotNull(GameObject.Find(car));
+			Assert.True(Stage.Shown(car));
 			elapsed = at + 0.5f;
 		}
 	}
@@ -86,70 +70,50 @@ public class RoundTests
 	[Fact]
 	public void ACarIsSentEveryTenSecondsAndGoneAfterFifteen()
 	{
-		carRun run = null;
-		Stage.Load(() =>
-		{
-			GameObject car = Host.Prefab("car");
-			carrun2 drive = car.AddComponent<carrun2>();
-			drive.speed = 10f;
-			drive.p = car.AddComponent<AudioSource>();
-			run = Stage.Make("run", 0f, 0f).AddComponent<carRun>();
-			run.car = car.AddComponent<Rigidbody>();
-			run.carpostion = Stage.Make("start", 5f, 0f).transform;
-		});
+		Stage.Open(3);
+		GameObject.Find("car display").SetActive(false);
+		carRun run = Stage.Find<carRun>();
 		Stage.Run(9.9f);
-		Assert.Null(run.carclone);
-		Stage.Run(1.1f);
+		Assert.False(Stage.Shown("money car(Clone)"));
+		Stage.Run(0.3f);
 		Rigidbody first = run.carclone;
 		Assert.True(first.GetComponent<AudioSource>().isPlaying);
-		Assert.Equal(5f, first.transform.position.x);
-		Assert.InRange(first.transform.position.z, -10f, -8f);
+		Assert.Equal(run.carpostion.position.x, first.transform.position.x);
+		Assert.InRange(run.carpostion.position.z - first.transform.position.z, 1f, 6f);
 		Stage.Run(10f);
 		Assert.NotSame(first, run.carclone);
-		Assert.Same(first.gameObject, GameObject.Find("car(Clone)"));
+		Assert.Same(first.gameObject, GameObject.Find("money car(Clone)"));
 		Stage.Run(5f);
-		Assert.Same(run.carclone.gameObject, GameObject.Find("car(Clone)"));
+		Assert.Same(run.carclone.gameObject, GameObject.Find("money car(Clone)"));
 	}
 
 	[Theory]
-	[InlineData(typeof(moneydropcollider))]
-	[InlineData(typeof(moneycolliderdrop2))]
-	public void AMoneyCarPassingTheDropPointMakesOneCash(System.Type script)
+	[InlineData(3, "moneydropcollider")]
+	[InlineData(4, "moneycolliderdrop2")]
+	public void AMoneyCarPassingTheDropPointMakesOneCash(int level, string script)
 	{
-		dynamic drop = null;
-		Stage.Load(() =>
-		{
-			GameObject point = Stage.Make("drop", 0f, 0f);
-			point.AddComponent<Collider>();
-			drop = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(script).Invoke(point, null);
-			GameObject cash = Host.Prefab("cash");
-			cash.AddComponent<Cashcollider>();
-			drop.money = cash.AddComponent<Rigidbody>();
-			drop.moneypostion = Stage.Make("spot", 3f, 4f).transform;
-			Stage.Make("other", 0f, 20f, "playercar").AddComponent<Collider>();
-			Stage.Make("moneycar", 0f, 40f, "moneycar").AddComponent<Collider>();
-		});
-		GameObject.Find("other").transform.position = new Vector3(0f, 0f, 0f);
-		Stage.Run(0.1f);
+		Stage.Open(level);
+		dynamic drop = GameObject.Find("drop point").GetComponent(script);
+		Scenes.Make("player", drop.transform.position.x, 0f, "playercar").AddComponent<Collider>();
+		Stage.Run(1f);
 		Assert.Null(drop.moneyclone);
-		GameObject.Find("moneycar").transform.position = new Vector3(0f, 0f, 0f);
-		Stage.Run(0.1f);
+		Stage.Run(9.5f);
 		Rigidbody cash = drop.moneyclone;
-		Assert.Equal(new Vector3(3f, 0f, 4f), cash.transform.position);
-		Stage.Run(0.5f);
+		Assert.Equal(drop.moneypostion.position, cash.transform.position);
+		Stage.Run(1f);
 		Assert.Same(cash, drop.moneyclone);
 	}
 
 	[Fact]
 	public void OnlyThePlayersCarSetsTheTrackPoint()
 	{
-		Stage.Load(() => Stage.Make("point", 0f, 0f).AddComponent<pointcollider>().gameObject.AddComponent<Collider>());
+		Stage.Open(3, () => Scenes.Make("point").AddComponent<pointcollider>().gameObject.AddComponent<Collider>());
 		pointcollider.addpoint = 1;
-		Stage.Make("enemy", 0f, 1f, "enemycar").AddComponent<Collider>();
+		Scenes.Make("enemy", 0f, 1f, "enemycar").AddComponent<Collider>();
 		Stage.Run(0.1f);
 		Assert.Equal(300, Application.targetFrameRate);
 		Assert.Equal(0, pointcollider.addpoint);
-		Stage.Make("car", 0f, -1f, "playercar").AddComponent<Collider>();
+		Scenes.Make("car", 0f, -1f, "playercar").AddComponent<Collider>();
 		Stage.Run(0.1f);
 		Assert.Equal(1, pointcollider.addpoint);
 	}
@@ -157,11 +121,11 @@ public class RoundTests
 	[Fact]
 	public void TheCoinCounterHidesAfterOneSecond()
 	{
-		Stage.Load(() => Stage.Make("counter", 0f, 0f).AddComponent<coinAmount>());
+		Stage.Open(3);
 		Stage.Run(0.9f);
-		Assert.NotNull(GameObject.Find("counter"));
+		Assert.True(Stage.Shown("coin counter"));
 		Stage.Run(0.2f);
-		Assert.Null(GameObject.Find("counter"));
+		Assert.False(Stage.Shown("coin counter"));
 	}
 
 	[Theory]
@@ -171,8 +135,8 @@ public class RoundTests
 	[InlineData(-150f, 0f)]
 	public void ASwipePastTheMinimumFreesTracking(float x, float y)
 	{
-		Swaping1 swipes = null;
-		Stage.Load(() => (swipes = Stage.Make("swipes", 0f, 0f).AddComponent<Swaping1>()).minSwipeDist = 100f);
+		Stage.Open(3);
+		Swaping1 swipes = Stage.Find<Swaping1>();
 		Touch(TouchPhase.Began, 10f, 10f);
 		Touch(TouchPhase.Moved, 10f + x / 3f, 10f + y / 3f);
 		Touch(TouchPhase.Began, 500f, 500f);

@@ -3,18 +3,19 @@ using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Plays the host's part for a test: loads a scene it builds and runs frames.
-/// </summary>
+// Plays the host's part for a test: loads the example's scenes, or one the test builds, and runs frames.
 static class Stage
 {
-	public static void Load(Action build)
+	public static void Open(int index, Action build = null)
 	{
 		PlayerPrefs.DeleteAll();
 		Input.touches = new Touch[0];
-		Host.AddScene(10, "Gameover", () => { });
-		Host.AddScene(3, "level", build);
-		Host.Load(3);
+		Scenes.Register();
+		if (build != null)
+		{
+			Host.AddScene(index, "level", build);
+		}
+		Host.Load(index);
 	}
 
 	public static void Run(float seconds, float frame = 0.02f)
@@ -25,10 +26,13 @@ static class Stage
 		}
 	}
 
-	public static GameObject Make(string name, float x, float z, string tag = "Untagged")
+	public static T Find<T>() where T : UnityEngine.Object
 	{
-		GameObject made = new GameObject(name) { tag = tag };
-		made.transform.position = new Vector3(x, 0f, z);
-		return made;
+		return UnityEngine.Object.FindObjectsOfType<T>()[0];
+	}
+
+	public static bool Shown(string name)
+	{
+		return GameObject.Find(name) != null;
 	}
 }
