@@ -15,7 +15,7 @@ public static class Scenes
 		for (int level = 1; level <= 6; level++)
 		{
 			bool even = level % 2 == 0;
-			Host.AddScene(2 + level, "level " + level, () => Level(even ? -1f : 1f));
+			Host.AddScene(2 + level, "level " + level, () => Level(even));
 		}
 		Host.AddScene(9, "loading", Loading);
 		Host.AddScene(10, "Gameover", Score);
@@ -93,12 +93,12 @@ public static class Scenes
 		turning.sprSpeed = 0.2f;
 	}
 
-	// One layout, mirrored (side -1) in the even levels, where the player turns the other way. The
-	// first money car passes the drop point at 10 s and the cash lands a quarter turn ahead of the
-	// player; the first enemy car appears just behind the player and meets it head on later.
-	private static void Level(float side)
+	// One layout, mirrored in the even levels, where the player turns the other way. The first money
+	// car passes the drop point at 10 s and the cash lands a quarter turn ahead of the player; the
+	// first enemy car appears just behind the player and meets it head on later.
+	private static void Level(bool even)
 	{
-		bool even = side < 0f;
+		float side = even ? -1f : 1f;
 		Transform cube = Make("target cube").transform;
 		GameObject car = Make("player car", 0f, 10f, "playercar");
 		car.AddComponent<Carcollider>();

@@ -90,10 +90,7 @@ public class MenuTests
 		Stage.Open(0);
 		PlayerPrefs.SetInt("clicked", clicked);
 		Stage.Run(0.02f);
-		foreach (string key in new[] { "carpurchased2", "carpurchased3", "carpurchased4", "carpurchased5", "carpurchased6", "selected" })
-		{
-			Assert.Equal(expected, PlayerPrefs.GetInt(key));
-		}
+		Assert.All(new[] { "carpurchased2", "carpurchased3", "carpurchased4", "carpurchased5", "carpurchased6", "selected" }, key => Assert.Equal(expected, PlayerPrefs.GetInt(key)));
 	}
 
 	[Theory]
