@@ -9,7 +9,7 @@ public class Swaping1 : MonoBehaviour {
 	public float LeftSwape;
 	public float RightSwape;
 	/// <summary>
-	/// -1 means no touch is being tracked.
+	/// The fingerId of the tracked touch; -1 means no touch is being tracked.
 	/// </summary>
 	int swipeIndex=-1;
 	// Use this for initialization
@@ -30,14 +30,14 @@ public class Swaping1 : MonoBehaviour {
 					// Only the first touch to begin is tracked until its swipe completes.
 					if (swipeIndex == -1)
 					{
-					swipeIndex = i;
+					swipeIndex = t.fingerId;
 					startPos = t.position;
 					}
 				break;
 
 				// Determine direction by comparing the current touch position with the initial one.
 				case TouchPhase.Moved:
-				if (i != swipeIndex)
+				if (t.fingerId != swipeIndex)
 				{
 
 					break;
@@ -79,6 +79,14 @@ public class Swaping1 : MonoBehaviour {
 				
 					break;
 
+			// A lifted touch frees tracking for the next touch.
+			case TouchPhase.Ended:
+			case TouchPhase.Canceled:
+				if (t.fingerId == swipeIndex)
+				{
+					swipeIndex = -1;
+				}
+				break;
 
 			}
 		}

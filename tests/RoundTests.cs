@@ -144,11 +144,22 @@ public class RoundTests
 		Touch(TouchPhase.Moved, 10f + x, 10f + y);
 		Touch(TouchPhase.Began, 500f, 500f);
 		Assert.Equal(new Vector2(500f, 500f), swipes.startPos);
+		// The tracked touch lifts short of the minimum; the next is followed by its finger as it shifts to index 0.
+		Touch(new Touch { phase = TouchPhase.Ended }, new Touch { fingerId = 1, phase = TouchPhase.Began, position = new Vector2(20f, 20f) });
+		Assert.Equal(new Vector2(20f, 20f), swipes.startPos);
+		Touch(TouchPhase.Moved, 20f + x, 20f + y, 1);
+		Touch(TouchPhase.Began, 30f, 30f, 2);
+		Assert.Equal(new Vector2(30f, 30f), swipes.startPos);
 	}
 
-	private static void Touch(TouchPhase phase, float x, float y)
+	private static void Touch(TouchPhase phase, float x, float y, int finger = 0)
 	{
-		Input.touches = new[] { new Touch { phase = phase, position = new Vector2(x, y) } };
+		Touch(new Touch { fingerId = finger, phase = phase, position = new Vector2(x, y) });
+	}
+
+	private static void Touch(params Touch[] touches)
+	{
+		Input.touches = touches;
 		Host.Frame(0.02f);
 	}
 }

@@ -3,6 +3,8 @@ namespace UnityEngine;
 
 public struct Touch
 {
+	public int fingerId;
+
 	public Vector2 position;
 
 	public TouchPhase phase;

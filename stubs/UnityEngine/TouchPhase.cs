@@ -4,5 +4,7 @@ namespace UnityEngine;
 public enum TouchPhase
 {
 	Began,
-	Moved
+	Moved,
+	Ended,
+	Canceled
 }
