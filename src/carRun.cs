@@ -23,7 +23,7 @@ public class carRun : MonoBehaviour {
 		// Spawns a car at carpostion about every 10 seconds, then restarts the timer.
 		if(t>10)
 		{
-			carclone = Instantiate(car, carpostion.position, carpostion.rotation) as Rigidbody ;
+			carclone = Instantiate(car, carpostion.position, carpostion.rotation);
 			t = 0;
 
 		}
