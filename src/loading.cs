@@ -11,33 +11,27 @@ public class loading : MonoBehaviour
 	{
 		if (levelSelectCode.selectLevelValue == 1)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(3);
-			yield return async;
+			yield return Application.LoadLevelAsync(3);
 		}
 		if (levelSelectCode.selectLevelValue == 2)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(4);
-			yield return async;
+			yield return Application.LoadLevelAsync(4);
 		}
 		if (levelSelectCode.selectLevelValue == 3)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(5);
-			yield return async;
+			yield return Application.LoadLevelAsync(5);
 		}
 		if (levelSelectCode.selectLevelValue == 4)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(6);
-			yield return async;
+			yield return Application.LoadLevelAsync(6);
 		}
 		if (levelSelectCode.selectLevelValue == 5)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(7);
-			yield return async;
+			yield return Application.LoadLevelAsync(7);
 		}
 		if (levelSelectCode.selectLevelValue == 6)
 		{
-			AsyncOperation async = Application.LoadLevelAsync(8);
-			yield return async;
+			yield return Application.LoadLevelAsync(8);
 		}
 		yield break;
 	}
