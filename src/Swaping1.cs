@@ -9,9 +9,9 @@ public class Swaping1 : MonoBehaviour {
 	public float LeftSwape;
 	public float RightSwape;
 	/// <summary>
-	/// The fingerId of the tracked touch; -1 means no touch is being tracked.
+	/// -1 means no touch is being tracked.
 	/// </summary>
-	int swipeIndex=-1;
+	int swipeFingerId=-1;
 	// Use this for initialization
 	void Start () {
 		
@@ -28,16 +28,16 @@ public class Swaping1 : MonoBehaviour {
 			case TouchPhase.Began:
 				
 					// Only the first touch to begin is tracked until its swipe completes.
-					if (swipeIndex == -1)
+					if (swipeFingerId == -1)
 					{
-					swipeIndex = t.fingerId;
+					swipeFingerId = t.fingerId;
 					startPos = t.position;
 					}
 				break;
 
 				// Determine direction by comparing the current touch position with the initial one.
 				case TouchPhase.Moved:
-				if (t.fingerId != swipeIndex)
+				if (t.fingerId != swipeFingerId)
 				{
 
 					break;
@@ -52,11 +52,11 @@ public class Swaping1 : MonoBehaviour {
 					if (t.position.y - startPos.y > minSwipeDist)
 					{
 						
-						swipeIndex = -1;
+						swipeFingerId = -1;
 					}
 					else if (t.position.y - startPos.y < -minSwipeDist)
 					{
-						swipeIndex = -1;
+						swipeFingerId = -1;
 
 					}
                     
@@ -66,11 +66,11 @@ public class Swaping1 : MonoBehaviour {
 					
 					if (t.position.x - startPos.x < -minSwipeDist)
 					{
-						swipeIndex = -1;
+						swipeFingerId = -1;
 					}
 					else if (t.position.x - startPos.x > minSwipeDist)
 					{
-						swipeIndex = -1;
+						swipeFingerId = -1;
 
 					}
                     
@@ -82,9 +82,9 @@ public class Swaping1 : MonoBehaviour {
 			// A lifted touch frees tracking for the next touch.
 			case TouchPhase.Ended:
 			case TouchPhase.Canceled:
-				if (t.fingerId == swipeIndex)
+				if (t.fingerId == swipeFingerId)
 				{
-					swipeIndex = -1;
+					swipeFingerId = -1;
 				}
 				break;
 
